@@ -290,7 +290,7 @@ namespace AxWebPDFLib
             {
                 throw new InvalidActiveXStateException("InsertSeal_Pack_2", ActiveXInvokeKind.MethodInvoke);
             }
-            this.ocx.InsertSeal_Pack_2(lpszSource, bLocal, lPageNO, lX, lY, SealPageUnitType.ut_Pixel);
+            this.ocx.InsertSeal_Pack_2(lpszSource, bLocal, lPageNO, lX, lY, SealPageUnitType.SEAL_PAGE_UNIT_PIXEL);
         }
         
         public virtual void InsertSeal_Pack_2(string lpszSource, bool bLocal, int lPageNO, int lX, int lY, WebPDFLib.SealPageUnitType eUnitType)
@@ -362,7 +362,7 @@ namespace AxWebPDFLib
             {
                 throw new InvalidActiveXStateException("InsertPageSeal_Pack", ActiveXInvokeKind.MethodInvoke);
             }
-            this.ocx.InsertPageSeal_Pack(lpszSource, lX, lY, SealPageUnitType.ut_Pixel, 0, 0);
+            this.ocx.InsertPageSeal_Pack(lpszSource, lX, lY, SealPageUnitType.SEAL_PAGE_UNIT_PIXEL, 0, 0);
         }
         
         public virtual void InsertPageSeal_Pack(string lpszSource, int lX, int lY, WebPDFLib.SealPageUnitType eUnitType, int lPageRangeBegin, int lPageRangeEnd)
@@ -390,7 +390,7 @@ namespace AxWebPDFLib
             {
                 throw new InvalidActiveXStateException("OpenNetFile3", ActiveXInvokeKind.MethodInvoke);
             }
-            this.ocx.OpenNetFile3(lpszURL, SealTSType.ST_STANDARD);
+            this.ocx.OpenNetFile3(lpszURL, SealTSType.SEAL_TS_NONE);
         }
         
         public virtual void OpenNetFile3(string lpszURL, WebPDFLib.SealTSType eSealTSType)
@@ -556,7 +556,7 @@ namespace AxWebPDFLib
             {
                 throw new InvalidActiveXStateException("SealKeyWord2", ActiveXInvokeKind.MethodInvoke);
             }
-            this.ocx.SealKeyWord2(lpszKeyWord, lX, lY, SealTSType.ST_STANDARD);
+            this.ocx.SealKeyWord2(lpszKeyWord, lX, lY, SealTSType.SEAL_TS_NONE);
         }
         
         public virtual void SealKeyWord2(string lpszKeyWord, int lX, int lY, WebPDFLib.SealTSType eSealTSType)
@@ -715,7 +715,7 @@ namespace AxWebPDFLib
             {
                 throw new InvalidActiveXStateException("OpenLocalFile3", ActiveXInvokeKind.MethodInvoke);
             }
-            this.ocx.OpenLocalFile3(lpszFile, SealTSType.ST_STANDARD);
+            this.ocx.OpenLocalFile3(lpszFile, SealTSType.SEAL_TS_NONE);
         }
         
         public virtual void OpenLocalFile3(string lpszFile, WebPDFLib.SealTSType eSealTSType)
@@ -938,7 +938,7 @@ namespace AxWebPDFLib
             {
                 throw new InvalidActiveXStateException("InsertSeal_2", ActiveXInvokeKind.MethodInvoke);
             }
-            this.ocx.InsertSeal_2(lPageNO, lX, lY, lpszSealSN, lpszPwd, SealPageUnitType.ut_Pixel, SealTSType.ST_STANDARD);
+            this.ocx.InsertSeal_2(lPageNO, lX, lY, lpszSealSN, lpszPwd, SealPageUnitType.SEAL_PAGE_UNIT_PIXEL, SealTSType.SEAL_TS_NONE);
         }
         
         public virtual void InsertSeal_2(int lPageNO, int lX, int lY, string lpszSealSN, string lpszPwd, WebPDFLib.SealPageUnitType eUnitType, WebPDFLib.SealTSType eSealTSType)
@@ -956,7 +956,7 @@ namespace AxWebPDFLib
             {
                 throw new InvalidActiveXStateException("InsertSeal2_2", ActiveXInvokeKind.MethodInvoke);
             }
-            this.ocx.InsertSeal2_2(lPageNO, lX, lY, SealPageUnitType.ut_Pixel, SealTSType.ST_STANDARD);
+            this.ocx.InsertSeal2_2(lPageNO, lX, lY, SealPageUnitType.SEAL_PAGE_UNIT_PIXEL, SealTSType.SEAL_TS_NONE);
         }
         
         public virtual void InsertSeal2_2(int lPageNO, int lX, int lY, WebPDFLib.SealPageUnitType eUnitType, WebPDFLib.SealTSType eSealTSType)
@@ -1134,7 +1134,7 @@ namespace AxWebPDFLib
             {
                 throw new InvalidActiveXStateException("InsertSeal", ActiveXInvokeKind.MethodInvoke);
             }
-            this.ocx.InsertSeal(lPageNO, lX, lY, lpszSealSN, lpszPwd, SealTSType.ST_STANDARD);
+            this.ocx.InsertSeal(lPageNO, lX, lY, lpszSealSN, lpszPwd, SealTSType.SEAL_TS_NONE);
         }
         
         public virtual void InsertSeal(int lPageNO, int lX, int lY, string lpszSealSN, string lpszPwd, WebPDFLib.SealTSType eSealTSType)
@@ -1162,7 +1162,7 @@ namespace AxWebPDFLib
             {
                 throw new InvalidActiveXStateException("InsertSeal2", ActiveXInvokeKind.MethodInvoke);
             }
-            this.ocx.InsertSeal2(lPageNO, lX, lY, SealTSType.ST_STANDARD);
+            this.ocx.InsertSeal2(lPageNO, lX, lY, SealTSType.SEAL_TS_NONE);
         }
         
         public virtual void InsertSeal2(int lPageNO, int lX, int lY, WebPDFLib.SealTSType eSealTSType)
@@ -1180,7 +1180,7 @@ namespace AxWebPDFLib
             {
                 throw new InvalidActiveXStateException("SealKeyWord", ActiveXInvokeKind.MethodInvoke);
             }
-            this.ocx.SealKeyWord(lpszKeyWord, SealTSType.ST_STANDARD);
+            this.ocx.SealKeyWord(lpszKeyWord, SealTSType.SEAL_TS_NONE);
         }
         
         public virtual void SealKeyWord(string lpszKeyWord, WebPDFLib.SealTSType eSealTSType)
@@ -1263,7 +1263,7 @@ namespace AxWebPDFLib
             {
                 throw new InvalidActiveXStateException("BeginBatchSeal", ActiveXInvokeKind.MethodInvoke);
             }
-            WebPDFLib.BatchSealInfo _ret_val = this.ocx.BeginBatchSeal(lpszFile, SealTSType.ST_STANDARD);
+            WebPDFLib.BatchSealInfo _ret_val = this.ocx.BeginBatchSeal(lpszFile, SealTSType.SEAL_TS_NONE);
             return _ret_val;
         }
         

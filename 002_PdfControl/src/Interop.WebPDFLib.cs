@@ -32,6 +32,12 @@ namespace WebPDFLib
     public delegate void _IWebPDFCtrlEvents_OnHandSignCompletedEventHandler([System.Runtime.InteropServices.In()] bool bSuccess);
     [System.Runtime.InteropServices.ComVisible(false)]
     public delegate void _IWebPDFCtrlEvents_OnSealDeletedEventHandler([System.Runtime.InteropServices.In()] bool bSuccess);
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public delegate void _IWebPDFCtrlEvents_OnSaveNetFileErrorEventHandler([System.Runtime.InteropServices.In()] int lErr, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string lpszErrMsg);
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public delegate void _IWebPDFCtrlEvents_OnNetFileSavedEventHandler([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string lpszResp);
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public delegate void _IWebPDFCtrlEvents_OnInsertResultEventHandler([System.Runtime.InteropServices.In()] int lErr, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string lpszErrMsg);
 
     /// <summary>
     /// ButtonType

@@ -24,6 +24,24 @@ namespace WebPDFLib
         public virtual extern string GetErrMsg();
     }
 
+    [ComImport]
+    [Guid("DB782430-E2B9-4243-9BE8-03052910340D")]
+    [CoClass(typeof(PDFBookmarksClass))]
+    public interface PDFBookmarks : IPDFBookmarks
+    {
+    }
+
+    public interface BatchSealInfo
+    {
+    }
+
+    [ComImport]
+    [Guid("C1688838-AE9D-455E-8AA9-293D336A4B67")]
+    [CoClass(typeof(WebPDFCtrlClass))]
+    public interface WebPDFCtrl : IWebPDFCtrl, _IWebPDFCtrlEvents_Event
+    {
+    }
+
     [Guid("CABDA763-FE1C-44EE-AE53-63A7D6DDB89C")]
     public enum SealTSType
     {

@@ -77,6 +77,17 @@ namespace WebPDFLib
             this.m_OnHandSignCompletedDelegate = null;
         }
     }
+    [ComEventInterface(typeof(_IWebPDFCtrlEvents), typeof(_IWebPDFCtrlEvents_EventProvider)), TypeLibType(TypeLibTypeFlags.FHidden), ComVisible(false)]
+    public interface _IWebPDFCtrlEvents_Event
+    {
+        event _IWebPDFCtrlEvents_OnSaveNetFileErrorEventHandler OnSaveNetFileError;
+        event _IWebPDFCtrlEvents_OnNetFileSavedEventHandler OnNetFileSaved;
+        event _IWebPDFCtrlEvents_OnFileOpenedEventHandler OnFileOpened;
+        event _IWebPDFCtrlEvents_OnInsertResultEventHandler OnInsertResult;
+        event _IWebPDFCtrlEvents_OnSealDeletedEventHandler OnSealDeleted;
+        event _IWebPDFCtrlEvents_OnHandSignCompletedEventHandler OnHandSignCompleted;
+    }
+
     internal sealed partial class _IWebPDFCtrlEvents_EventProvider : _IWebPDFCtrlEvents_Event, IDisposable
     {
         private IConnectionPointContainer m_ConnectionPointContainer;

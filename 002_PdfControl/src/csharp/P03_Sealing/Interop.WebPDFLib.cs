@@ -9,6 +9,57 @@ namespace WebPDFLib
 	[TypeLibType(4288)]
 	public interface IWebPDFCtrl
 	{
+		[DispId(1)]
+		uint AsynMode
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[param: In]
+			set;
+		}
+
+		[DispId(2)]
+		string FormFileParam
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[param: In]
+			[param: MarshalAs(UnmanagedType.BStr)]
+			set;
+		}
+
+		[DispId(3)]
+		string ServerFileName
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[param: In]
+			[param: MarshalAs(UnmanagedType.BStr)]
+			set;
+		}
+
+		[DispId(4)]
+		string LocalFileName
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[param: In]
+			[param: MarshalAs(UnmanagedType.BStr)]
+			set;
+		}
+
+		[DispId(5)]
+		int ExceptionMode
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[param: In]
+			set;
+		}
+
+		[DispId(6)]
+		int OpenFlags
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[param: In]
+			set;
+		}
+
 		[DispId(11)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		uint GetVersion();

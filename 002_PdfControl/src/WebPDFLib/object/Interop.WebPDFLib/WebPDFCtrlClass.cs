@@ -11,6 +11,66 @@ namespace WebPDFLib
     [ComSourceInterfaces("WebPDFLib._IWebPDFCtrlEvents\0\0")]
     public class WebPDFCtrlClass : IWebPDFCtrl, WebPDFCtrl, _IWebPDFCtrlEvents_Event
     {
+        [DispId(1)]
+        public virtual extern uint AsynMode
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            [param: In]
+            set;
+        }
+
+        [DispId(2)]
+        public virtual extern string FormFileParam
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            [param: MarshalAs(UnmanagedType.BStr), In]
+            set;
+        }
+
+        [DispId(3)]
+        public virtual extern string ServerFileName
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            [param: MarshalAs(UnmanagedType.BStr), In]
+            set;
+        }
+
+        [DispId(4)]
+        public virtual extern string LocalFileName
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            [param: MarshalAs(UnmanagedType.BStr), In]
+            set;
+        }
+
+        [DispId(5)]
+        public virtual extern int ExceptionMode
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            [param: In]
+            set;
+        }
+
+        [DispId(6)]
+        public virtual extern int OpenFlags
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            [param: In]
+            set;
+        }
+
+        public virtual extern event _IWebPDFCtrlEvents_OnSaveNetFileErrorEventHandler OnSaveNetFileError;
+
+        public virtual extern event _IWebPDFCtrlEvents_OnNetFileSavedEventHandler OnNetFileSaved;
+
+        public virtual extern event _IWebPDFCtrlEvents_OnFileOpenedEventHandler OnFileOpened;
+
+        public virtual extern event _IWebPDFCtrlEvents_OnInsertResultEventHandler OnInsertResult;
+
+        public virtual extern event _IWebPDFCtrlEvents_OnSealDeletedEventHandler OnSealDeleted;
+
+        public virtual extern event _IWebPDFCtrlEvents_OnHandSignCompletedEventHandler OnHandSignCompleted;
+
         [DispId(11)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         public virtual extern uint GetVersion();
@@ -71,7 +131,7 @@ namespace WebPDFLib
 
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         [DispId(32)]
-        public virtual extern void InsertSeal([In] int lPageNO, [In] int lX, [In] int lY, [MarshalAs(UnmanagedType.BStr), In] string lpszSealSN, [MarshalAs(UnmanagedType.BStr), In] string lpszPwd, [In, Optional, DefaultParameterValue((int)SealTSType.SEAL_TS_NONE)] SealTSType eSealTSType);
+        public virtual extern void InsertSeal([In] int lPageNO, [In] int lX, [In] int lY, [MarshalAs(UnmanagedType.BStr), In] string lpszSealSN, [MarshalAs(UnmanagedType.BStr), In] string lpszPwd, [In, Optional, DefaultParameterValue(SealTSType.SEAL_TS_NONE)] SealTSType eSealTSType);
 
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         [DispId(33)]
@@ -79,11 +139,11 @@ namespace WebPDFLib
 
         [DispId(34)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-        public virtual extern void InsertSeal2([In] int lPageNO, [In] int lX, [In] int lY, [In, Optional, DefaultParameterValue((int)SealTSType.SEAL_TS_NONE)] SealTSType eSealTSType);
+        public virtual extern void InsertSeal2([In] int lPageNO, [In] int lX, [In] int lY, [In, Optional, DefaultParameterValue(SealTSType.SEAL_TS_NONE)] SealTSType eSealTSType);
 
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         [DispId(35)]
-        public virtual extern void SealKeyWord([MarshalAs(UnmanagedType.BStr), In] string lpszKeyWord, [In, Optional, DefaultParameterValue((int)SealTSType.SEAL_TS_NONE)] SealTSType eSealTSType);
+        public virtual extern void SealKeyWord([MarshalAs(UnmanagedType.BStr), In] string lpszKeyWord, [In, Optional, DefaultParameterValue(SealTSType.SEAL_TS_NONE)] SealTSType eSealTSType);
 
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         [DispId(36)]
@@ -113,7 +173,7 @@ namespace WebPDFLib
         [return: MarshalAs(UnmanagedType.Interface)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         [DispId(42)]
-        public virtual extern BatchSealInfo BeginBatchSeal([MarshalAs(UnmanagedType.BStr), In] string lpszFile, [In, Optional, DefaultParameterValue((int)SealTSType.SEAL_TS_NONE)] SealTSType eSealTSType);
+        public virtual extern BatchSealInfo BeginBatchSeal([MarshalAs(UnmanagedType.BStr), In] string lpszFile, [In, Optional, DefaultParameterValue(SealTSType.SEAL_TS_NONE)] SealTSType eSealTSType);
 
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         [DispId(43)]
@@ -157,7 +217,7 @@ namespace WebPDFLib
 
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         [DispId(52)]
-        public virtual extern void OpenLocalFile3([MarshalAs(UnmanagedType.BStr), In] string lpszFile, [In, Optional, DefaultParameterValue((int)SealTSType.SEAL_TS_NONE)] SealTSType eSealTSType);
+        public virtual extern void OpenLocalFile3([MarshalAs(UnmanagedType.BStr), In] string lpszFile, [In, Optional, DefaultParameterValue(SealTSType.SEAL_TS_NONE)] SealTSType eSealTSType);
 
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         [return: MarshalAs(UnmanagedType.Interface)]
@@ -244,11 +304,11 @@ namespace WebPDFLib
 
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         [DispId(265)]
-        public virtual extern void InsertSeal_2([In] int lPageNO, [In] int lX, [In] int lY, [MarshalAs(UnmanagedType.BStr), In] string lpszSealSN, [MarshalAs(UnmanagedType.BStr), In] string lpszPwd, [In, Optional, DefaultParameterValue((int)SealPageUnitType.SEAL_PAGE_UNIT_PIXEL)] SealPageUnitType eUnitType, [In, Optional, DefaultParameterValue((int)SealTSType.SEAL_TS_NONE)] SealTSType eSealTSType);
+        public virtual extern void InsertSeal_2([In] int lPageNO, [In] int lX, [In] int lY, [MarshalAs(UnmanagedType.BStr), In] string lpszSealSN, [MarshalAs(UnmanagedType.BStr), In] string lpszPwd, [In, Optional, DefaultParameterValue(SealPageUnitType.SEAL_PAGE_UNIT_PIXEL)] SealPageUnitType eUnitType, [In, Optional, DefaultParameterValue(SealTSType.SEAL_TS_NONE)] SealTSType eSealTSType);
 
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         [DispId(266)]
-        public virtual extern void InsertSeal2_2([In] int lPageNO, [In] int lX, [In] int lY, [In, Optional, DefaultParameterValue((int)SealPageUnitType.SEAL_PAGE_UNIT_PIXEL)] SealPageUnitType eUnitType, [In, Optional, DefaultParameterValue((int)SealTSType.SEAL_TS_NONE)] SealTSType eSealTSType);
+        public virtual extern void InsertSeal2_2([In] int lPageNO, [In] int lX, [In] int lY, [In, Optional, DefaultParameterValue(SealPageUnitType.SEAL_PAGE_UNIT_PIXEL)] SealPageUnitType eUnitType, [In, Optional, DefaultParameterValue(SealTSType.SEAL_TS_NONE)] SealTSType eSealTSType);
 
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         [return: MarshalAs(UnmanagedType.BStr)]
@@ -262,7 +322,7 @@ namespace WebPDFLib
 
         [DispId(269)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-        public virtual extern void InsertSeal_Pack_2([MarshalAs(UnmanagedType.BStr), In] string lpszSource, [In] bool bLocal, [In] int lPageNO, [In] int lX, [In] int lY, [In, Optional, DefaultParameterValue((int)SealPageUnitType.SEAL_PAGE_UNIT_PIXEL)] SealPageUnitType eUnitType);
+        public virtual extern void InsertSeal_Pack_2([MarshalAs(UnmanagedType.BStr), In] string lpszSource, [In] bool bLocal, [In] int lPageNO, [In] int lX, [In] int lY, [In, Optional, DefaultParameterValue(SealPageUnitType.SEAL_PAGE_UNIT_PIXEL)] SealPageUnitType eUnitType);
 
         [DispId(270)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
@@ -286,7 +346,7 @@ namespace WebPDFLib
 
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         [DispId(276)]
-        public virtual extern void InsertPageSeal_Pack([MarshalAs(UnmanagedType.BStr), In] string lpszSource, [In] int lX, [In] int lY, [In, Optional, DefaultParameterValue((int)SealPageUnitType.SEAL_PAGE_UNIT_PIXEL)] SealPageUnitType eUnitType, [In, Optional, DefaultParameterValue(0)] int lPageRangeBegin, [In, Optional, DefaultParameterValue(0)] int lPageRangeEnd);
+        public virtual extern void InsertPageSeal_Pack([MarshalAs(UnmanagedType.BStr), In] string lpszSource, [In] int lX, [In] int lY, [In, Optional, DefaultParameterValue(SealPageUnitType.SEAL_PAGE_UNIT_PIXEL)] SealPageUnitType eUnitType, [In, Optional, DefaultParameterValue(0)] int lPageRangeBegin, [In, Optional, DefaultParameterValue(0)] int lPageRangeEnd);
 
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         [return: MarshalAs(UnmanagedType.BStr)]
@@ -295,7 +355,7 @@ namespace WebPDFLib
 
         [DispId(278)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-        public virtual extern void OpenNetFile3([MarshalAs(UnmanagedType.BStr), In] string lpszURL, [In, Optional, DefaultParameterValue((int)SealTSType.SEAL_TS_NONE)] SealTSType eSealTSType);
+        public virtual extern void OpenNetFile3([MarshalAs(UnmanagedType.BStr), In] string lpszURL, [In, Optional, DefaultParameterValue(SealTSType.SEAL_TS_NONE)] SealTSType eSealTSType);
 
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         [DispId(279)]
@@ -358,7 +418,7 @@ namespace WebPDFLib
 
         [DispId(293)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-        public virtual extern void SealKeyWord2([MarshalAs(UnmanagedType.BStr), In] string lpszKeyWord, [In] int lX, [In] int lY, [In, Optional, DefaultParameterValue((int)SealTSType.SEAL_TS_NONE)] SealTSType eSealTSType);
+        public virtual extern void SealKeyWord2([MarshalAs(UnmanagedType.BStr), In] string lpszKeyWord, [In] int lX, [In] int lY, [In, Optional, DefaultParameterValue(SealTSType.SEAL_TS_NONE)] SealTSType eSealTSType);
 
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         [DispId(294)]
