@@ -204,18 +204,13 @@ namespace Stubs
 
         static bool IsLocal(string source) { return !source.Contains("://"); }
 
-        int KeywordPage(string keyword)
-        {
-            return doc.Pages.FindIndex(p => p.Text.Contains(keyword)) + 1;
-        }
-
         // Keeps a record of a placing call and fires its event; a keyword names the page, a page of 0 is the current one.
         void Place(string kind, int page, int x, int y, string source, string keyword = "", string text = "", string options = "", int lastPage = 0)
         {
             bool ok = HasDoc() && (kind != "seal" || !sealDisabled || Fail(4, "sealing is disabled"));
             if (ok && keyword != "")
             {
-                page = KeywordPage(keyword);
+                page = doc.Pages.FindIndex(p => p.Text.Contains(keyword)) + 1;
                 ok = page > 0 || Fail(3, "keyword '" + keyword + "' is not in the text");
             }
             if (ok && page == 0) page = doc.Current;
@@ -233,14 +228,6 @@ namespace Stubs
         {
             if (sn != null) sealSN = sn;
             Place("seal", page, x, y, sealSN, options: string.Join(" ", options));
-        }
-
-        void SealRange(string source, int x, int y, SealPageUnitType unit, int begin, int end)
-        {
-            if (!Load(source, IsLocal(source))) return;
-            if (begin == 0) begin = 1;
-            if (end == 0) end = doc.Pages.Count;
-            Place("seal", begin, x, y, sealSN, options: unit + " pages=" + begin + "-" + end, lastPage: end);
         }
 
         Record SealAt(int iIndex)
@@ -612,7 +599,9 @@ namespace Stubs
         public void InsertPageSeal_Pack(string lpszSource, int lX, int lY, SealPageUnitType eUnitType = SealPageUnitType.SEAL_PAGE_UNIT_PIXEL, int lPageRangeBegin = 0, int lPageRangeEnd = 0)
         {
             Call("InsertPageSeal_Pack", lpszSource, lX, lY, eUnitType, lPageRangeBegin, lPageRangeEnd);
-            SealRange(lpszSource, lX, lY, eUnitType, lPageRangeBegin, lPageRangeEnd);
+            if (!Load(lpszSource, IsLocal(lpszSource))) return;
+            int begin = lPageRangeBegin == 0 ? 1 : lPageRangeBegin, end = lPageRangeEnd == 0 ? doc.Pages.Count : lPageRangeEnd;
+            Place("seal", begin, lX, lY, sealSN, options: eUnitType + " pages=" + begin + "-" + end, lastPage: end);
         }
 
         public string GetHandSignRecord()
