@@ -448,6 +448,11 @@ namespace Stubs
         public string BatchSeal2(string lpszFileName, int lFileSize, string lpszFileMDB64, BatchSealInfo lpSealInfo)
         {
             Call("BatchSeal2", lpszFileName, lFileSize, lpszFileMDB64, lpSealInfo);
+            return BatchRecord(lpszFileName, lFileSize, lpszFileMDB64, lpSealInfo);
+        }
+
+        string BatchRecord(string lpszFileName, int lFileSize, string lpszFileMDB64, BatchSealInfo lpSealInfo)
+        {
             if (!Usable(lpSealInfo)) return "";
             Ok();
             return new Record { Kind = "seal", Page = 1, Source = sealSN, Text = lpszFileName, Options = lFileSize + " " + ((Batch)lpSealInfo).Settings, Digest = lpszFileMDB64 }.Line();
@@ -460,7 +465,7 @@ namespace Stubs
         public string BatchSeal3(string lpszFileName, int lFileSize, string lpszFileMDB64, BatchSealInfo lpSealInfo)
         {
             Call("BatchSeal3", lpszFileName, lFileSize, lpszFileMDB64, lpSealInfo);
-            return BatchSeal2(lpszFileName, lFileSize, lpszFileMDB64, lpSealInfo);
+            return BatchRecord(lpszFileName, lFileSize, lpszFileMDB64, lpSealInfo);
         }
 
         public void EndBatchSeal3(BatchSealInfo lpSealInfo) { Call("EndBatchSeal3", lpSealInfo); ((Batch)lpSealInfo).Ended = true; }
