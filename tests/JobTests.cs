@@ -389,6 +389,10 @@ namespace WebPDFLib.Tests
             Pdf.SaveNetFile(Serve(body => Encoding.UTF8.GetBytes("ok")));
             Pdf.SaveNetFile("http://127.0.0.1:" + FreePort() + "/");
             Assert.Equal(new[] { "FileOpened True", "InsertResult 0", "SealDeleted True", "HandSignCompleted True", "NetFileSaved ok", "SaveNetFileError 9" }, seen);
+            // Dispose unadvises every sink; releasing the connection point then refuses the managed stand-in.
+            Assert.Throws<ArgumentException>(() => ((IDisposable)events).Dispose());
+            Pdf.OpenLocalFile(MakePdf("one"));
+            Assert.Equal(6, seen.Count);
         }
 
         [Fact]
