@@ -6,7 +6,7 @@ namespace WebPDFLib
 {
 	[ComImport]
 	[Guid("C1688838-AE9D-455E-8AA9-293D336A4B67")]
-	[TypeLibType(4288)]
+	[TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual)]
 	public interface IWebPDFCtrl
 	{
 		[DispId(1)]

@@ -1,9 +1,9 @@
 namespace WebPDFLib
 {
     [System.Runtime.InteropServices.ComImport()]
-    [System.Runtime.InteropServices.TypeLibType((short)4096)]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     [System.Runtime.InteropServices.Guid("2165B944-5455-43D9-BB54-006552CCFD4D")]
-    [System.Runtime.InteropServices.InterfaceType((short)2)]
+    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     public interface _IWebPDFCtrlEvents
     {
         [System.Runtime.InteropServices.DispId(1)]

@@ -96,10 +96,8 @@ namespace WebPDFLib
 
         private void Init()
         {
-            IConnectionPoint point = null;
-            Guid guid = new Guid(new byte[] { 0x44, 0xb9, 0x65, 0x21, 0x55, 0x54, 0xd9, 0x43, 0xbb, 0x54, 0, 0x65, 0x52, 0xcc, 0xfd, 0x4d });
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out point);
-            this.m_ConnectionPoint = (IConnectionPoint) point;
+            Guid guid = typeof(_IWebPDFCtrlEvents).GUID;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new ArrayList();
         }
 
