@@ -213,8 +213,7 @@ namespace AxWebPDFLib
             {
                 throw new InvalidActiveXStateException("GetPageHeight", ActiveXInvokeKind.MethodInvoke);
             }
-            int _ret_val = this.ocx.GetPageHeight(page);
-            return _ret_val;
+            return this.ocx.GetPageHeight(page);
         }
         
         public virtual void HandSignPosInCache(int lStart, int lEnd, int lX, int lY)
@@ -241,8 +240,7 @@ namespace AxWebPDFLib
             {
                 throw new InvalidActiveXStateException("GetReaderPid", ActiveXInvokeKind.MethodInvoke);
             }
-            uint _ret_val = this.ocx.GetReaderPid();
-            return _ret_val;
+            return this.ocx.GetReaderPid();
         }
         
         public virtual string GetKeyWordPageNo(string lpszKeyWord)
@@ -251,8 +249,7 @@ namespace AxWebPDFLib
             {
                 throw new InvalidActiveXStateException("GetKeyWordPageNo", ActiveXInvokeKind.MethodInvoke);
             }
-            string _ret_val = this.ocx.GetKeyWordPageNo(lpszKeyWord);
-            return _ret_val;
+            return this.ocx.GetKeyWordPageNo(lpszKeyWord);
         }
         
         public virtual string GetPageContent(int lPageNO)
@@ -261,8 +258,7 @@ namespace AxWebPDFLib
             {
                 throw new InvalidActiveXStateException("GetPageContent", ActiveXInvokeKind.MethodInvoke);
             }
-            string _ret_val = this.ocx.GetPageContent(lPageNO);
-            return _ret_val;
+            return this.ocx.GetPageContent(lPageNO);
         }
         
         public virtual void EnableHideSeal(bool bEnabled)
@@ -280,8 +276,7 @@ namespace AxWebPDFLib
             {
                 throw new InvalidActiveXStateException("GetSealPicB64_2", ActiveXInvokeKind.MethodInvoke);
             }
-            string _ret_val = this.ocx.GetSealPicB64_2(iIndex);
-            return _ret_val;
+            return this.ocx.GetSealPicB64_2(iIndex);
         }
         
         public virtual void InsertSeal_Pack_2(string lpszSource, bool bLocal, int lPageNO, int lX, int lY)
@@ -380,8 +375,7 @@ namespace AxWebPDFLib
             {
                 throw new InvalidActiveXStateException("GetHandSignRecord", ActiveXInvokeKind.MethodInvoke);
             }
-            string _ret_val = this.ocx.GetHandSignRecord();
-            return _ret_val;
+            return this.ocx.GetHandSignRecord();
         }
         
         public virtual void OpenNetFile3(string lpszURL)
@@ -444,8 +438,7 @@ namespace AxWebPDFLib
             {
                 throw new InvalidActiveXStateException("SelectStamp", ActiveXInvokeKind.MethodInvoke);
             }
-            string _ret_val = this.ocx.SelectStamp();
-            return _ret_val;
+            return this.ocx.SelectStamp();
         }
         
         public virtual int IsSM2Cert()
@@ -454,8 +447,7 @@ namespace AxWebPDFLib
             {
                 throw new InvalidActiveXStateException("IsSM2Cert", ActiveXInvokeKind.MethodInvoke);
             }
-            int _ret_val = this.ocx.IsSM2Cert();
-            return _ret_val;
+            return this.ocx.IsSM2Cert();
         }
         
         public virtual string SealHash_NoOrder(string lpszIn)
@@ -464,8 +456,7 @@ namespace AxWebPDFLib
             {
                 throw new InvalidActiveXStateException("SealHash_NoOrder", ActiveXInvokeKind.MethodInvoke);
             }
-            string _ret_val = this.ocx.SealHash_NoOrder(lpszIn);
-            return _ret_val;
+            return this.ocx.SealHash_NoOrder(lpszIn);
         }
         
         public virtual void FindText(string lpszText, bool bMatchCase)
@@ -528,8 +519,7 @@ namespace AxWebPDFLib
             {
                 throw new InvalidActiveXStateException("CollectHandSign", ActiveXInvokeKind.MethodInvoke);
             }
-            string _ret_val = this.ocx.CollectHandSign();
-            return _ret_val;
+            return this.ocx.CollectHandSign();
         }
         
         public virtual void InitHandSign(string pVal)
@@ -583,8 +573,7 @@ namespace AxWebPDFLib
             {
                 throw new InvalidActiveXStateException("VerifyUserPin", ActiveXInvokeKind.MethodInvoke);
             }
-            int _ret_val = this.ocx.VerifyUserPin(lpszUserCode, lpszPassWord);
-            return _ret_val;
+            return this.ocx.VerifyUserPin(lpszUserCode, lpszPassWord);
         }
         
         public virtual void ListSealByBusinessCode(string lpszUserCode)
@@ -629,8 +618,7 @@ namespace AxWebPDFLib
             {
                 throw new InvalidActiveXStateException("GetPageWidth", ActiveXInvokeKind.MethodInvoke);
             }
-            int _ret_val = this.ocx.GetPageWidth(page);
-            return _ret_val;
+            return this.ocx.GetPageWidth(page);
         }
         
         public virtual void EndBatchSeal(WebPDFLib.BatchSealInfo lpSealInfo)
@@ -648,8 +636,7 @@ namespace AxWebPDFLib
             {
                 throw new InvalidActiveXStateException("GetSealInfo", ActiveXInvokeKind.MethodInvoke);
             }
-            string _ret_val = this.ocx.GetSealInfo(iIndex);
-            return _ret_val;
+            return this.ocx.GetSealInfo(iIndex);
         }
         
         public virtual void ShowToolbar(bool bShow)
@@ -667,8 +654,7 @@ namespace AxWebPDFLib
             {
                 throw new InvalidActiveXStateException("GetSealPicB64", ActiveXInvokeKind.MethodInvoke);
             }
-            string _ret_val = this.ocx.GetSealPicB64();
-            return _ret_val;
+            return this.ocx.GetSealPicB64();
         }
         
         public virtual void InsertSealInfo2(string lpszSealInfo)
@@ -686,8 +672,7 @@ namespace AxWebPDFLib
             {
                 throw new InvalidActiveXStateException("GetAllSealPicB64", ActiveXInvokeKind.MethodInvoke);
             }
-            string _ret_val = this.ocx.GetAllSealPicB64();
-            return _ret_val;
+            return this.ocx.GetAllSealPicB64();
         }
         
         public virtual void Print()
@@ -705,8 +690,7 @@ namespace AxWebPDFLib
             {
                 throw new InvalidActiveXStateException("BatchSeal2", ActiveXInvokeKind.MethodInvoke);
             }
-            string _ret_val = this.ocx.BatchSeal2(lpszFileName, lFileSize, lpszFileMDB64, lpSealInfo);
-            return _ret_val;
+            return this.ocx.BatchSeal2(lpszFileName, lFileSize, lpszFileMDB64, lpSealInfo);
         }
         
         public virtual void OpenLocalFile3(string lpszFile)
@@ -733,8 +717,7 @@ namespace AxWebPDFLib
             {
                 throw new InvalidActiveXStateException("BeginBatchSeal3", ActiveXInvokeKind.MethodInvoke);
             }
-            WebPDFLib.BatchSealInfo _ret_val = this.ocx.BeginBatchSeal3();
-            return _ret_val;
+            return this.ocx.BeginBatchSeal3();
         }
         
         public virtual string BatchSeal3(string lpszFileName, int lFileSize, string lpszFileMDB64, WebPDFLib.BatchSealInfo lpSealInfo)
@@ -743,8 +726,7 @@ namespace AxWebPDFLib
             {
                 throw new InvalidActiveXStateException("BatchSeal3", ActiveXInvokeKind.MethodInvoke);
             }
-            string _ret_val = this.ocx.BatchSeal3(lpszFileName, lFileSize, lpszFileMDB64, lpSealInfo);
-            return _ret_val;
+            return this.ocx.BatchSeal3(lpszFileName, lFileSize, lpszFileMDB64, lpSealInfo);
         }
         
         public virtual void EndBatchSeal3(WebPDFLib.BatchSealInfo lpSealInfo)
@@ -780,8 +762,7 @@ namespace AxWebPDFLib
             {
                 throw new InvalidActiveXStateException("VerifyAllSeal_Pack", ActiveXInvokeKind.MethodInvoke);
             }
-            bool _ret_val = this.ocx.VerifyAllSeal_Pack(lpszSource, bLocal);
-            return _ret_val;
+            return this.ocx.VerifyAllSeal_Pack(lpszSource, bLocal);
         }
         
         public virtual int GetSealCount_Pack(string lpszSource, bool bLocal)
@@ -790,8 +771,7 @@ namespace AxWebPDFLib
             {
                 throw new InvalidActiveXStateException("GetSealCount_Pack", ActiveXInvokeKind.MethodInvoke);
             }
-            int _ret_val = this.ocx.GetSealCount_Pack(lpszSource, bLocal);
-            return _ret_val;
+            return this.ocx.GetSealCount_Pack(lpszSource, bLocal);
         }
         
         public virtual void InsertSeal_Pack(string lpszSource, bool bLocal, int lPageNO, int lX, int lY)
@@ -836,8 +816,7 @@ namespace AxWebPDFLib
             {
                 throw new InvalidActiveXStateException("GetTextSignContent", ActiveXInvokeKind.MethodInvoke);
             }
-            string _ret_val = this.ocx.GetTextSignContent(lIndex);
-            return _ret_val;
+            return this.ocx.GetTextSignContent(lIndex);
         }
         
         public virtual void RotatePage(int lAngle)
@@ -891,8 +870,7 @@ namespace AxWebPDFLib
             {
                 throw new InvalidActiveXStateException("GetCurrentPageNo", ActiveXInvokeKind.MethodInvoke);
             }
-            int _ret_val = this.ocx.GetCurrentPageNo();
-            return _ret_val;
+            return this.ocx.GetCurrentPageNo();
         }
         
         public virtual void InsertWatermark(string lpszText, string lpszPages, string lpszFontName, int lFontSize)
@@ -919,8 +897,7 @@ namespace AxWebPDFLib
             {
                 throw new InvalidActiveXStateException("IsReaderOpened", ActiveXInvokeKind.MethodInvoke);
             }
-            int _ret_val = this.ocx.IsReaderOpened();
-            return _ret_val;
+            return this.ocx.IsReaderOpened();
         }
         
         public virtual void SetPluginMode(bool lPluginMode)
@@ -974,8 +951,7 @@ namespace AxWebPDFLib
             {
                 throw new InvalidActiveXStateException("GetStampPicB64_2", ActiveXInvokeKind.MethodInvoke);
             }
-            string _ret_val = this.ocx.GetStampPicB64_2();
-            return _ret_val;
+            return this.ocx.GetStampPicB64_2();
         }
         
         public virtual uint GetVersion()
@@ -984,8 +960,7 @@ namespace AxWebPDFLib
             {
                 throw new InvalidActiveXStateException("GetVersion", ActiveXInvokeKind.MethodInvoke);
             }
-            uint _ret_val = this.ocx.GetVersion();
-            return _ret_val;
+            return this.ocx.GetVersion();
         }
         
         public virtual void OpenLocalFile(string lpszFile)
@@ -1030,8 +1005,7 @@ namespace AxWebPDFLib
             {
                 throw new InvalidActiveXStateException("SaveNetFile", ActiveXInvokeKind.MethodInvoke);
             }
-            string _ret_val = this.ocx.SaveNetFile(lpszURL, true);
-            return _ret_val;
+            return this.ocx.SaveNetFile(lpszURL, true);
         }
         
         public virtual string SaveNetFile(string lpszURL, bool bShowPrg)
@@ -1040,8 +1014,7 @@ namespace AxWebPDFLib
             {
                 throw new InvalidActiveXStateException("SaveNetFile", ActiveXInvokeKind.MethodInvoke);
             }
-            string _ret_val = this.ocx.SaveNetFile(lpszURL, bShowPrg);
-            return _ret_val;
+            return this.ocx.SaveNetFile(lpszURL, bShowPrg);
         }
         
         public virtual uint GetErrCode()
@@ -1050,8 +1023,7 @@ namespace AxWebPDFLib
             {
                 throw new InvalidActiveXStateException("GetErrCode", ActiveXInvokeKind.MethodInvoke);
             }
-            uint _ret_val = this.ocx.GetErrCode();
-            return _ret_val;
+            return this.ocx.GetErrCode();
         }
         
         public virtual string GetErrMsg()
@@ -1060,8 +1032,7 @@ namespace AxWebPDFLib
             {
                 throw new InvalidActiveXStateException("GetErrMsg", ActiveXInvokeKind.MethodInvoke);
             }
-            string _ret_val = this.ocx.GetErrMsg();
-            return _ret_val;
+            return this.ocx.GetErrMsg();
         }
         
         public virtual void CloseFile()
@@ -1124,8 +1095,7 @@ namespace AxWebPDFLib
             {
                 throw new InvalidActiveXStateException("GetSealCount", ActiveXInvokeKind.MethodInvoke);
             }
-            int _ret_val = this.ocx.GetSealCount();
-            return _ret_val;
+            return this.ocx.GetSealCount();
         }
         
         public virtual void InsertSeal(int lPageNO, int lX, int lY, string lpszSealSN, string lpszPwd)
@@ -1152,8 +1122,7 @@ namespace AxWebPDFLib
             {
                 throw new InvalidActiveXStateException("VerifyAllSeal", ActiveXInvokeKind.MethodInvoke);
             }
-            bool _ret_val = this.ocx.VerifyAllSeal();
-            return _ret_val;
+            return this.ocx.VerifyAllSeal();
         }
         
         public virtual void InsertSeal2(int lPageNO, int lX, int lY)
@@ -1207,8 +1176,7 @@ namespace AxWebPDFLib
             {
                 throw new InvalidActiveXStateException("GetPageCount", ActiveXInvokeKind.MethodInvoke);
             }
-            int _ret_val = this.ocx.GetPageCount();
-            return _ret_val;
+            return this.ocx.GetPageCount();
         }
         
         public virtual void InsertSealInfo(string lpszFile, string lpszSealInfo)
@@ -1226,8 +1194,7 @@ namespace AxWebPDFLib
             {
                 throw new InvalidActiveXStateException("BeginBookmark", ActiveXInvokeKind.MethodInvoke);
             }
-            WebPDFLib.PDFBookmarks _ret_val = this.ocx.BeginBookmark();
-            return _ret_val;
+            return this.ocx.BeginBookmark();
         }
         
         public virtual void EndBookmark(WebPDFLib.PDFBookmarks lpBookmarks)
@@ -1263,8 +1230,7 @@ namespace AxWebPDFLib
             {
                 throw new InvalidActiveXStateException("BeginBatchSeal", ActiveXInvokeKind.MethodInvoke);
             }
-            WebPDFLib.BatchSealInfo _ret_val = this.ocx.BeginBatchSeal(lpszFile, SealTSType.SEAL_TS_NONE);
-            return _ret_val;
+            return this.ocx.BeginBatchSeal(lpszFile, SealTSType.SEAL_TS_NONE);
         }
         
         public virtual WebPDFLib.BatchSealInfo BeginBatchSeal(string lpszFile, WebPDFLib.SealTSType eSealTSType)
@@ -1273,8 +1239,7 @@ namespace AxWebPDFLib
             {
                 throw new InvalidActiveXStateException("BeginBatchSeal", ActiveXInvokeKind.MethodInvoke);
             }
-            WebPDFLib.BatchSealInfo _ret_val = this.ocx.BeginBatchSeal(lpszFile, eSealTSType);
-            return _ret_val;
+            return this.ocx.BeginBatchSeal(lpszFile, eSealTSType);
         }
         
         public virtual void BatchSeal(string lpszFile, WebPDFLib.BatchSealInfo lpSealInfo)
