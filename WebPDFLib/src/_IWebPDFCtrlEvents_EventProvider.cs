@@ -18,51 +18,51 @@ namespace WebPDFLib
         public _IWebPDFCtrlEvents_OnHandSignCompletedEventHandler m_OnHandSignCompletedDelegate;
         public int m_dwCookie;
 
-        public void OnSaveNetFileError(int alngErrCode, string bstrXML)
+        public void OnSaveNetFileError(int lErr, string lpszErrMsg)
         {
             if (this.m_OnSaveNetFileErrorDelegate != null)
             {
-                this.m_OnSaveNetFileErrorDelegate(alngErrCode, bstrXML);
+                this.m_OnSaveNetFileErrorDelegate(lErr, lpszErrMsg);
             }
         }
 
-        public void OnNetFileSaved(string bstrXML)
+        public void OnNetFileSaved(string lpszResp)
         {
             if (this.m_OnNetFileSavedDelegate != null)
             {
-                this.m_OnNetFileSavedDelegate(bstrXML);
+                this.m_OnNetFileSavedDelegate(lpszResp);
             }
         }
 
-        public void OnFileOpened(bool bSucceeded)
+        public void OnFileOpened(bool bSuccess)
         {
             if (this.m_OnFileOpenedDelegate != null)
             {
-                this.m_OnFileOpenedDelegate(bSucceeded);
+                this.m_OnFileOpenedDelegate(bSuccess);
             }
         }
 
-        public void OnInsertResult(int alngErrCode, string bstrXML)
+        public void OnInsertResult(int lErr, string lpszErrMsg)
         {
             if (this.m_OnInsertResultDelegate != null)
             {
-                this.m_OnInsertResultDelegate(alngErrCode, bstrXML);
+                this.m_OnInsertResultDelegate(lErr, lpszErrMsg);
             }
         }
 
-        public void OnSealDeleted(bool bSucceeded)
+        public void OnSealDeleted(bool bSuccess)
         {
             if (this.m_OnSealDeletedDelegate != null)
             {
-                this.m_OnSealDeletedDelegate(bSucceeded);
+                this.m_OnSealDeletedDelegate(bSuccess);
             }
         }
 
-        public void OnHandSignCompleted(bool bSucceeded)
+        public void OnHandSignCompleted(bool bSuccess)
         {
             if (this.m_OnHandSignCompletedDelegate != null)
             {
-                this.m_OnHandSignCompletedDelegate(bSucceeded);
+                this.m_OnHandSignCompletedDelegate(bSuccess);
             }
         }
 
